@@ -151,7 +151,8 @@ namespace Alderon
 		public bool IsHuman = false;
 		public bool DoMove = true;
 
-		private System.Random rand = new System.Random();
+		[NonSerialized]
+		private System.Random rand;
 		[Serializable()]
 		public class Gun{
 			public Point Now_Position = new Point(0, 0, 0);
@@ -1174,6 +1175,7 @@ namespace Alderon
 			}
 		}
 		public int random(double i){
+			if(rand == null) rand = new System.Random();
 			return (int)(rand.NextDouble() * i);
 		}
 

@@ -1,5 +1,5 @@
 using DxLibDLL;
-using ConfigData ;
+using ConfigDLL ;
 
 namespace Alderon
 {

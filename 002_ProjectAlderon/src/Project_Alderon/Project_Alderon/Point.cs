@@ -1,6 +1,6 @@
 using System ;
 using DxLibDLL ;
-using ConfigData ;
+using ConfigDLL ;
 
 namespace Alderon
 {

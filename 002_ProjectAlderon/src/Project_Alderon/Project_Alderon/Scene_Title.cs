@@ -1,4 +1,4 @@
-using ConfigData ;
+using ConfigDLL ;
 using DxLibDLL ;
 using System.Collections.Generic ;
 
