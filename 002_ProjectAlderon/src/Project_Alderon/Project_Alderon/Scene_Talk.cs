@@ -135,7 +135,7 @@ namespace Alderon
         }
         public int Update()
         {
-            if (!IsTimer)
+            if (IsTimer)
                 Timer++;
             if (Fadeout != 255)
             {
