@@ -1,0 +1,159 @@
+extern alias VT;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Alderon;
+using ConfigDLL;
+using VT::VelleTor;
+using Xunit;
+using State = Alderon.SystemData.GAME_STATE;
+
+namespace Alderon.Tests
+{
+    // One test a job of ../shared/JOBS.md, through Program.Main as a player starts the game.
+    public class JobTests
+    {
+        const string Wait = "84\n";           // a scene's fade-in
+        const string Decide = "1 KEY_INPUT_Z\n";
+
+        [Fact]
+        public void G1_StartAppliesTheSavedKeysThenShowsLogoAndTitle()
+        {
+            ConfigData config = new ConfigData { DECIDE_KEY = 28, SLOW_KEY_1 = 31, KEY_UP = 17 };
+            Game.Play(State.NULL, "260", config);
+
+            Assert.Equal(28, InputConfigData.DECIDE_KEY);
+            Assert.Equal(17, InputConfigData.KEY_UP);
+            Assert.Equal(0, InputConfigData.SLOW_KEY_2);
+            Assert.Equal(State.TITLE, SystemData.GameState);
+        }
+
+        [Fact]
+        public void G2_TitleUpWrapsToExitAndDecideEndsTheGame()
+        {
+            string output = Game.Play(State.TITLE, Wait + "1 KEY_INPUT_UP\n1\n" + Decide + "100\n");
+
+            Assert.Contains("Next Scene : EXIT", output);
+            Assert.True(SystemData.Exit_Flag);
+        }
+
+        [Fact]
+        public void G3_MissionMenuSetsTheMissionAndCancelGoesBackToTheTitle()
+        {
+            Game.Play(State.MISSONMENU, Wait + "1 KEY_INPUT_DOWN\n1\n" + Decide + "90\n");
+            Assert.Equal(State.INTERMISSION, SystemData.GameState);
+            Assert.Equal(1, SystemData.Mission_Num);
+
+            Game.Play(State.MISSONMENU, Wait + "1 KEY_INPUT_UP\n1\n" + Decide + "90\n");
+            Assert.Equal(State.TITLE, SystemData.GameState);
+            Assert.Equal(1, SystemData.Mission_Num);
+        }
+
+        [Fact]
+        public void G4_IntermissionDecideLeadsToTheTalk()
+        {
+            Game.Play(State.INTERMISSION, Wait + Decide + "90\n");
+            Assert.Equal(State.TALK, SystemData.GameState);
+        }
+
+        [Fact]
+        public void G5_TalkPlaysTheScriptLineByLineThenTheBattle()
+        {
+            SystemData.Mission_Num = 0;
+            string output = Game.Play(State.TALK,
+                "150\n" + Decide + "60\n" + Decide + "60\n" + Decide + "120\n" + Decide + "60\n" + Decide + "150\n");
+
+            int first = output.IndexOf("ヘーゲル | ジェシカ、出撃準備はできているか。", StringComparison.Ordinal);
+            int second = output.IndexOf("ジェシカ | はい、艦長。 | グリナスタはいつでも出られます。", StringComparison.Ordinal);
+            int place = output.IndexOf(": アルデロン軍　バーディオ格納庫", StringComparison.Ordinal);
+            int last = output.IndexOf("ジェシカ | ジェシカ・ヘルム、グリナスタ、出ます！", StringComparison.Ordinal);
+            Assert.True(0 < first && first < second && second < place && place < last, output);
+            Assert.Equal(State.GAME, SystemData.GameState);
+            Assert.Contains("HP : 500", output);
+        }
+
+        [Fact]
+        public void G6_BattleIsWonWhenHitsDownAllEnemiesAndLostWhenThePlayerIsDown()
+        {
+            Game.Play(State.NULL, "");
+            SystemData.Mission_Num = 0;
+
+            GameMain win = new GameMain(0);
+            CharacterData player = win.Player_Controller.Players[0];
+            foreach (CharacterData enemy in win.Enemy_Controller.Enemys)
+            {
+                enemy.HP = 10;
+                CharacterData bullet = SystemData.cLib.Vulcan_30.Duplicate();
+                bullet.SetPosition(enemy.Pos_X, enemy.Pos_Y, enemy.Pos_Z);
+                player.AddBullet(bullet);
+            }
+            Assert.True(win.Update());
+            Assert.All(win.Enemy_Controller.Enemys, enemy => Assert.Equal(-20, enemy.HP));
+            Assert.False(win.Update());
+            Assert.True(SystemData.IsWin);
+
+            GameMain lose = new GameMain(0);
+            player = lose.Player_Controller.Players[0];
+            player.HP = 20;
+            CharacterData shot = SystemData.cLib.Vulcan_60.Duplicate();
+            shot.SetPosition(player.Pos_X, player.Pos_Y, player.Pos_Z);
+            lose.Enemy_Controller.Enemys[0].AddBullet(shot);
+            Assert.True(lose.Update());
+            Assert.Equal(-20, player.HP);
+            Assert.False(lose.Update());
+            Assert.False(SystemData.IsWin);
+        }
+
+        [Fact]
+        public void G7_ResultDecideGoesBackToTheTitle()
+        {
+            SystemData.IsWin = true;
+            string output = Game.Play(State.RESULT, Wait + Decide + "90\n");
+            Assert.Contains("Next Scene : TITLE", output);
+            Assert.Equal(State.TITLE, SystemData.GameState);
+        }
+
+        [Fact]
+        public void G8_CreditsFromTheTitleAndDecideBack()
+        {
+            string output = Game.Play(State.TITLE, Wait + "1 KEY_INPUT_DOWN\n1\n" + Decide + "170\n" + Decide + "90\n");
+            Assert.Contains("Next Scene : CREDIT", output);
+            Assert.Equal(State.TITLE, SystemData.GameState);
+        }
+
+        [Fact]
+        public void G9_EscapeEndsTheGameLoop()
+        {
+            Game.Play(State.TITLE, "10\n1 KEY_INPUT_ESCAPE\n50\n");
+            Assert.Equal("50", Console.In.ReadLine());
+            Assert.Equal(State.TITLE, SystemData.GameState);
+        }
+
+        [Fact]
+        public void V1_KeyBoxTakesTheKeyAndSaveGivesItToTheGame()
+        {
+            Game.Play(State.NULL, "");
+            using (ConfigForm form = new ConfigForm())
+            {
+                form.Show();
+                TextBoxC decide = form.KeyBoxes[1];
+                decide.Focus();
+                Press(decide, Keys.Return);
+                Press(decide, Keys.ControlKey);
+                Assert.Equal("KEY_INPUT_RETURN", decide.Text);
+                Assert.True(form.KeyBoxes[2].Focused);
+
+                form.SaveButton.PerformClick();
+            }
+            SystemData.SetConfig();
+            Assert.Equal(28, InputConfigData.DECIDE_KEY);
+        }
+
+        public static void Press(Control box, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyEventArgs(key) });
+        }
+    }
+}
