@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Alderon;
 using ConfigDLL;
 using Xunit;
@@ -22,6 +24,13 @@ namespace Alderon.Tests
             Console.SetIn(new StringReader(keys));
             Program.Main();
             return output.ToString();
+        }
+
+        // A key pressed in a VelleTor box, as Windows Forms raises it.
+        public static void Press(Control box, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyEventArgs(key) });
         }
     }
 }

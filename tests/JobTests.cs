@@ -1,7 +1,6 @@
 extern alias VT;
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Alderon;
 using ConfigDLL;
@@ -139,21 +138,19 @@ namespace Alderon.Tests
                 form.Show();
                 TextBoxC decide = form.KeyBoxes[1];
                 decide.Focus();
-                Press(decide, Keys.Return);
-                Press(decide, Keys.ControlKey);
+                Game.Press(decide, Keys.Return);
+                Game.Press(decide, Keys.ControlKey);
                 Assert.Equal("KEY_INPUT_RETURN", decide.Text);
                 Assert.True(form.KeyBoxes[2].Focused);
 
+                form.BoostModeBox.Checked = true;
+                form.BoostBiasBox.Value = 2.5m;
                 form.SaveButton.PerformClick();
             }
             SystemData.SetConfig();
             Assert.Equal(28, InputConfigData.DECIDE_KEY);
-        }
-
-        public static void Press(Control box, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { new KeyEventArgs(key) });
+            Assert.True(SystemData.config.BoostMode);
+            Assert.Equal(2.5f, SystemData.config.BoostBias);
         }
     }
 }

@@ -101,11 +101,11 @@ namespace Alderon.Tests
             using (ConfigForm form = new ConfigForm())
             {
                 TextBoxC box = form.KeyBoxes[0];
-                JobTests.Press(box, Keys.OemPipe);
+                Game.Press(box, Keys.OemPipe);
                 Assert.Equal("KEY_INPUT_YEN", box.Text);
-                JobTests.Press(box, Keys.ShiftKey);
+                Game.Press(box, Keys.ShiftKey);
                 Assert.Equal("KEY_INPUT_LSHIFT", box.Text);
-                JobTests.Press(box, Keys.Tab);
+                Game.Press(box, Keys.Tab);
                 Assert.Equal("KEY_INPUT_LSHIFT", box.Text);
             }
         }
