@@ -102,6 +102,27 @@ namespace Alderon.Tests
             Assert.Equal(-20, player.HP);
             Assert.False(lose.Update());
             Assert.False(SystemData.IsWin);
+
+            // a rammer that is down hits no more, and a ship brought to exactly zero is down
+            GameMain rammed = new GameMain(0);
+            player = rammed.Player_Controller.Players[0];
+            player.HP = 400;
+            for (int i = 0; i < 2; i++)
+            {
+                CharacterData rammer = SystemData.cLib.S_Missile.Duplicate();
+                rammer.SetPosition(player.Pos_X, player.Pos_Y, player.Pos_Z);
+                rammed.Enemy_Controller.AddCharacter(rammer);
+                Assert.True(rammed.Update());
+                Assert.Equal(200 - 200 * i, player.HP);
+            }
+            Assert.True(rammed.Update() == false && player.HP == 0);
+
+            // Tantaros out of range fires its two missiles every 90 frames
+            GameMain far = new GameMain(3);
+            far.Player_Controller.Players[0].SetPosition(0, 0, -30000);
+            CharacterData tantaros = far.Enemy_Controller.Enemys[0];
+            for (int i = 0; i < 3; i++) far.Update();
+            Assert.Equal(2, tantaros.Bullet.Count);
         }
 
         [Fact]

@@ -859,8 +859,8 @@ namespace Alderon
 									AddBullet(c);
 								}
 							}
-							CountData[0]++;
 						}
+						CountData[0]++;
 						movepoint = MatrixFunction.Rotate(point, Angle_X, Angle_Y, Angle_Z);
 						Pos_X -= movepoint.x * Move_Bias;
 						Pos_Y -= movepoint.y * Move_Bias;
@@ -1080,7 +1080,7 @@ namespace Alderon
 						if(!(CharaState == CHARA_STATE.GOD || SystemFunction.isDrawableArea(Pos_X,Pos_Y,Pos_Z))){
 							CharaState = CHARA_STATE.DIED;
 						}else{
-							if(!(CharaState == CHARA_STATE.GOD) && HP < 0)CharaState = CHARA_STATE.DIED;
+							if(!(CharaState == CHARA_STATE.GOD) && HP <= 0)CharaState = CHARA_STATE.DIED;
 						}
 					}
 				}

@@ -334,7 +334,7 @@ namespace Alderon
                         //敵のポジション
                         //プレイヤーの当たり判定
 
-                        if (SystemFunction.Collision(player.Position, player.Collision_R, enemy.Position, enemy.Collision_R) == false)
+                        if (SystemFunction.Collision(player.Position, player.Collision_R, enemy.Position, enemy.Collision_R) == false && enemy.CharaState != CharacterData.CHARA_STATE.DIED)
                         {
                             Console.WriteLine("特攻判定");
                             player.HP -= enemy.Attack_Point;
