@@ -27,10 +27,12 @@ namespace Alderon.Tests
         }
 
         // A key pressed in a VelleTor box, as Windows Forms raises it.
-        public static void Press(Control box, Keys key)
+        public static KeyEventArgs Press(Control box, Keys key)
         {
+            KeyEventArgs e = new KeyEventArgs(key);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { new KeyEventArgs(key) });
+                .Invoke(box, new object[] { e });
+            return e;
         }
     }
 }

@@ -163,6 +163,7 @@ namespace Alderon.Tests
                 Game.Press(decide, Keys.ControlKey);
                 Assert.Equal("KEY_INPUT_RETURN", decide.Text);
                 Assert.True(form.KeyBoxes[2].Focused);
+                Assert.True(Game.Press(form.KeyBoxes[2], Keys.K).SuppressKeyPress); // its "k" is typed into no box
 
                 form.BoostModeBox.Checked = true;
                 form.BoostBiasBox.Value = 2.5m;

@@ -63,6 +63,7 @@ namespace VelleTor
                     }                    
                 }
             }
+            e.SuppressKeyPress = true;
                        
 
             //Set next focus
