@@ -115,7 +115,8 @@ namespace Alderon.Tests
                 Assert.True(rammed.Update());
                 Assert.Equal(200 - 200 * i, player.HP);
             }
-            Assert.True(rammed.Update() == false && player.HP == 0);
+            Assert.False(rammed.Update());
+            Assert.Equal(0, player.HP);
 
             // Tantaros out of range fires its two missiles every 90 frames
             GameMain far = new GameMain(3);
