@@ -36,7 +36,7 @@ namespace Alderon
         {
             conversation = new Conversation();
 
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < 9; i++)
             {
                 Scene.Add(new List<List<string>>());
                 ret = SystemFunction.CreateDataFromText("Data/Scripts/Scene_" + (i+1).ToString() + ".dat");
@@ -53,82 +53,6 @@ namespace Alderon
 						Scene[i][j].Add(ret2[k]);
 					}
 				}
-            }
-            
-            for (int i = 2; i < 4; i++)
-            {
-                Scene.Add(new List<List<string>>());
-                ret = SystemFunction.CreateDataFromText("Data/Scripts/Scene_" + (i + 1) + ".dat");
-                for (int j = 0; j < ret.Count; j++)
-                {
-                    Scene[i].Add(new List<string>());
-                    ret2 = ret[j].Split(',');
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Console.WriteLine(ret2[k]);
-                    }
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Scene[i][j].Add(ret2[k]);
-                    }
-                }
-            }
-
-            for (int i = 4; i < 5; i++)
-            {
-                Scene.Add(new List<List<string>>());
-                ret = SystemFunction.CreateDataFromText("Data/Scripts/Scene_" + (i + 1) + ".dat");
-                for (int j = 0; j < ret.Count; j++)
-                {
-                    Scene[i].Add(new List<string>());
-                    ret2 = ret[j].Split(',');
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Console.WriteLine(ret2[k]);
-                    }
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Scene[i][j].Add(ret2[k]);
-                    }
-                }
-            }
-
-            for (int i = 5; i < 8; i++)
-            {
-                Scene.Add(new List<List<string>>());
-                ret = SystemFunction.CreateDataFromText("Data/Scripts/Scene_" + (i + 1) + ".dat");
-                for (int j = 0; j < ret.Count; j++)
-                {
-                    Scene[i].Add(new List<string>());
-                    ret2 = ret[j].Split(',');
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Console.WriteLine(ret2[k]);
-                    }
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Scene[i][j].Add(ret2[k]);
-                    }
-                }
-            }
-
-            for (int i = 8; i < 9; i++)
-            {
-                Scene.Add(new List<List<string>>());
-                ret = SystemFunction.CreateDataFromText("Data/Scripts/Scene_" + (i + 1) + ".dat");
-                for (int j = 0; j < ret.Count; j++)
-                {
-                    Scene[i].Add(new List<string>());
-                    ret2 = ret[j].Split(',');
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Console.WriteLine(ret2[k]);
-                    }
-                    for (int k = 0; k < ret2.Length; k++)
-                    {
-                        Scene[i][j].Add(ret2[k]);
-                    }
-                }
             }
 
             Testvoice = DX.LoadBGM("Data/voice/parn.wav");
