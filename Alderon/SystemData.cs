@@ -516,7 +516,7 @@ namespace Alderon
         {
             string graphicsDir;
 
-            graphicsDir = "Data/Graphics/" + "BackGround/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + BackGroundDir_Path;
             //背景
             Logo_Bg = DX.LoadGraph(graphicsDir + Logo_Path);
             Title_Bg_01 = DX.LoadGraph(graphicsDir + Title_01_Path); // タイトル画面
@@ -536,7 +536,7 @@ namespace Alderon
             Lose_01 = DX.LoadGraph(graphicsDir + Lose_01_Path);
             Lose_02 = DX.LoadGraph(graphicsDir + Lose_02_Path);
 
-            graphicsDir = "Data/Graphics/" + "UIButton/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + UIButtonDir_Path;
             //ボタン画
             TitleButton_Mission = DX.LoadGraph(graphicsDir + MissionGame_ButtonPath); // タイトル
             TitleButton_MissionCtrl = DX.LoadGraph(graphicsDir + MissionGame_ButtonCtrlPath);
@@ -568,7 +568,7 @@ namespace Alderon
 			MissionButton_Exit = DX.LoadGraph(graphicsDir + MissionButton_Cancel_Path); // ミッションキャンセル
             MissionButton_ExitCtrl = DX.LoadGraph(graphicsDir + MissionButton_CancelCtrl_Path);
 
-            graphicsDir = "Data/Graphics/" + "Mission/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + MissionDir_Path;
             //任務番号
             Mission_01_String = DX.LoadGraph(graphicsDir + Mission_01_String_Path);
             Mission_02_String = DX.LoadGraph(graphicsDir + Mission_02_String_Path);
@@ -584,13 +584,13 @@ namespace Alderon
 			Mission_03_Panel = DX.LoadGraph(graphicsDir + Mission_03_Panel_Path);
 			Mission_04_Panel = DX.LoadGraph(graphicsDir + Mission_04_Panel_Path);
 			Mission_05_Panel = DX.LoadGraph(graphicsDir + Mission_05_Panel_Path);
-            Mission_06_Panel = DX.LoadGraph(graphicsDir + "MissionAnn06.png");
-            Mission_07_Panel = DX.LoadGraph(graphicsDir + "MissionAnn06.png");
-            Mission_08_Panel = DX.LoadGraph(graphicsDir + "MissionAnn06.png");
-            Mission_09_Panel = DX.LoadGraph(graphicsDir + "MissionAnn06.png");
+            Mission_06_Panel = DX.LoadGraph(graphicsDir + Mission_06_Panel_Path);
+            Mission_07_Panel = DX.LoadGraph(graphicsDir + Mission_07_Panel_Path);
+            Mission_08_Panel = DX.LoadGraph(graphicsDir + Mission_08_Panel_Path);
+            Mission_09_Panel = DX.LoadGraph(graphicsDir + Mission_09_Panel_Path);
 
             //動画ファイル
-            graphicsDir = "Data/Movies/";
+            graphicsDir = DataDir_Path + MovieDir_Path;
             Movie_Mission_01 = DX.LoadGraph(graphicsDir + Movie_01_Path);
             Movie_Mission_02 = DX.LoadGraph(graphicsDir + Movie_02_Path);
             Movie_Mission_03 = DX.LoadGraph(graphicsDir + Movie_03_Path);
@@ -602,19 +602,19 @@ namespace Alderon
             Movie_Mission_09 = DX.LoadGraph(graphicsDir + Movie_09_Path);
 
             //エフェクト
-            graphicsDir = "Data/Graphics/" + "Effect/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Effect_Path;
             DX.LoadDivGraph(graphicsDir + Effect_parn_Path, 16, 8, 2, 64, 64, out Effect_parn[0]);
-            graphicsDir = "Data/Graphics/" + "Effect/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Effect_Path;
             DX.LoadDivGraph(graphicsDir + Effect_Bigparn_Path, 32, 6, 6, 256, 256, out Effect_Bigparn[0]);
-            graphicsDir = "Data/Graphics/" + "Effect/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Effect_Path;
             DX.LoadDivGraph(graphicsDir + Effect_smoke_Path, 16, 4, 4, 64, 64, out Effect_smoke[0]);
             Effect_parn2 = DX.MV1LoadModel(graphicsDir + Effect_parn2_Path);
 
             //会話
-            graphicsDir = "Data/Graphics/" + "Talk/";
-            Talk_Frame = DX.LoadGraph(graphicsDir + "Window/Message Panel.png");
-            Talk_Location = DX.LoadGraph(graphicsDir + "Window/Location Panel.png");
-            graphicsDir = "Data/Graphics/" + "Talk/" + "Face/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Talk_Path;
+            Talk_Frame = DX.LoadGraph(graphicsDir + Talk_Window_Path + Talk_Frame_Path);
+            Talk_Location = DX.LoadGraph(graphicsDir + Talk_Window_Path + Talk_Location_Path);
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Talk_Path + Talk_Face_Path;
             Talk_Graphics = new int[75, 5];
             for (int i = 0; i < 75; i++)
             {
@@ -628,14 +628,14 @@ namespace Alderon
             }
 
             Talk_BackGround = new int[14];
-            graphicsDir = "Data/Graphics/" + "Talk/" + "BackGround/";
+            graphicsDir = DataDir_Path + GraphicsDir_Path + Talk_Path + Talk_Back_Path;
             for (int i = 0; i < 14; i++)
             {
                 Talk_BackGround[i] = DX.LoadGraph(graphicsDir + i + ".PNG");
             }
 
             Talk_Voice = new int[10, 10, 20];
-            graphicsDir = "Data/Voice/" + "Story/";
+            graphicsDir = DataDir_Path + VoiceDir_Path + StoryCV_Path;
             for (int i = 0; i < 10; i++)
             {
                 for (int j = 0; j < 10; j++)
@@ -649,7 +649,7 @@ namespace Alderon
             }
 
             //BGM
-            graphicsDir = "Data/" + "BGM/";
+            graphicsDir = DataDir_Path + BGMDir_Path;
             TitleBGM = DX.LoadBGM(graphicsDir + TitleBGM_Path);
             SelectBGM = DX.LoadBGM(graphicsDir + SelectBGM_Path);
             BattleBGM = DX.LoadBGM(graphicsDir + BattleBGM_Path);
@@ -662,7 +662,7 @@ namespace Alderon
         {
             string modelDir;
 
-            modelDir = "Data/Models/" + "Player/";
+            modelDir = DataDir_Path + ModelDir_Path + PlayerModels_Path;
             Dullgen_1 = DX.MV1LoadModel(modelDir + Dullgen_01_Path); //プレイヤーダルゲン
             Dullgen_2 = DX.MV1LoadModel(modelDir + Dullgen_02_Path); //プレイヤーダルゲン
             Dullgen_3 = DX.MV1LoadModel(modelDir + Dullgen_03_Path); //プレイヤーダルゲン
@@ -673,7 +673,7 @@ namespace Alderon
             Ship_Plasiveda = DX.MV1LoadModel(modelDir + Ship_Plasiveda_Path); //プレイヤー母艦プラシーヴェダ
             Fighter_Quadro = DX.MV1LoadModel(modelDir + Fighter_Quadro_Path); //プレイヤー戦闘機フラド
 
-            modelDir = "Data/Models/" + "Enemy/";
+            modelDir = DataDir_Path + ModelDir_Path + EnemyModels_Path;
             Fighter_ASC = DX.MV1LoadModel(modelDir + Fighter_ASC_Path); //敵戦闘機ストゥルクス
             Ship_Gazel = DX.MV1LoadModel(modelDir + Ship_Gazel_Path); //敵巡洋艦ゲイゼル
             Ship_Davalos = DX.MV1LoadModel(modelDir + Ship_Davalos_Path); //敵戦艦ダヴァロス
@@ -689,7 +689,7 @@ namespace Alderon
             MA_Hulk_Arvan = DX.MV1LoadModel(modelDir + MA_Hulk_Arvan_Path); //敵MAハルク=アヴァン
             MA_Bornion = DX.MV1LoadModel(modelDir + MA_Bornion_Path); //敵MAボルニオン
 
-            modelDir = "Data/Models/" + "Weapon/";
+            modelDir = DataDir_Path + ModelDir_Path + WeaponModels_Path;
             L_Missile = DX.MV1LoadModel(modelDir + Big_Missile_Path); //大型ミサイル
             S_Missile = DX.MV1LoadModel(modelDir + Small_Missile_Path); //小型ミサイル
             Y_Vulcan = DX.MV1LoadModel(modelDir + Vulcan_Path); //弾速従来型黄色機銃
