@@ -40,7 +40,7 @@ namespace Alderon
             }
             else
             {
-                return 1;
+                return (int)TaskNumber;
             }
         }
     }

@@ -225,7 +225,7 @@ namespace Alderon
             }
             else
             {
-                return 9;
+                return (int)TaskNumber;
             }
         }
 
