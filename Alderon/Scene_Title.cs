@@ -31,8 +31,8 @@ namespace Alderon
         {
             Buttons = new List<SpriteButton>() ;
             Btn_Mission = new SpriteButton(
-                530 ,
-                300 ,
+                SystemData.Title_MissionButtonX ,
+                SystemData.Title_MissionButtonY ,
                 SystemData.TitleButton_Mission ,
                 SystemData.TitleButton_MissionCtrl ,
                 SystemData.TitleButton_MissionSlct ) ;
@@ -40,8 +40,8 @@ namespace Alderon
             Btn_Mission.m_IsShow = true ;
 
             Btn_Config = new SpriteButton(
-                530 ,
-                380 ,
+                SystemData.Title_ConfigButtonX ,
+                SystemData.Title_ConfigButtonY ,
                 SystemData.TitleButton_Config ,
                 SystemData.TitleButton_ConfigCtrl ,
                 SystemData.TitleButton_ConfigSlct ) ;
@@ -49,8 +49,8 @@ namespace Alderon
             Btn_Config.m_IsShow = true ;
 
             Btn_Exit = new SpriteButton(
-                530 ,
-                460 ,
+                SystemData.Title_ExitButtonX ,
+                SystemData.Title_ExitButtonY ,
                 SystemData.TitleButton_Exit ,
                 SystemData.TitleButton_ExitCtrl ,
                 SystemData.TitleButton_ExitSlct ) ;
@@ -70,7 +70,7 @@ namespace Alderon
             // 背景
             if( StartBGM == false )
             {
-                DX.PlaySoundMem( SystemData.TitleBGM , 3 ) ;
+                DX.PlaySoundMem( SystemData.TitleBGM , DX.DX_PLAYTYPE_LOOP ) ;
                 StartBGM = true ;
             }
 
@@ -178,7 +178,7 @@ namespace Alderon
                 return (int)Next_Task ;
             }
 
-            return 2 ;
+            return (int)TaskNumber ;
         }
     }
 }
