@@ -258,55 +258,55 @@ namespace Alderon
             {
 
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_01, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_01, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 1 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_02) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_02, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_02, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 2 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_03) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_03, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_03, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 3 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_04) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_04, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_04, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 4 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_05) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_05, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_05, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 5 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_06) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_06, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_06, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 6 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_07) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_07, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_07, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 7 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_08) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_08, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_08, 1);
                 return true;
             }
             if (SystemData.Mission_Num == 8 && DxLibDLL.DX.GetMovieStateToGraph(SystemData.Movie_Mission_09) == 1)
             {
                 // ムービーの再生(最大化)
-                DxLibDLL.DX.DrawExtendGraph(0, 0, 800, 600, SystemData.Movie_Mission_09, 1);
+                DxLibDLL.DX.DrawExtendGraph(0, 0, SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Movie_Mission_09, 1);
                 return true;
             }
 

@@ -32,12 +32,12 @@ namespace Alderon
             }
             else
             {
-                Console.WriteLine("AL:Deron -v1.10 Festival-");
+                Console.WriteLine(SystemData.App_Name);
                 Console.WriteLine("(C)Northfield Game Works 2010-2011");
 
-                DX.SetWindowText("AL:Deron -v1.10 Festival-");
+                DX.SetWindowText(SystemData.App_Name);
                 DX.ChangeWindowMode(1);
-                DX.SetGraphMode(800, 600, 32);
+                DX.SetGraphMode(SystemData.Screen_Width, SystemData.Screen_Height, SystemData.Color_Bit);
 
                 if (DX.DxLib_Init() < 0)
                 {

@@ -44,7 +44,7 @@ namespace Alderon
         {
             Buttons = new List<SpriteButton>();
 
-            Btn_Mission_01 = new SpriteButton(60, 80, 
+            Btn_Mission_01 = new SpriteButton(SystemData.MissionMenu_01_X, SystemData.MissionMenu_01_Y, 
                 SystemData.MissionButton_01,
                 SystemData.MissionButton_01Ctrl,
                 SystemData.MissionButton_01Ctrl
@@ -52,7 +52,7 @@ namespace Alderon
             Btn_Mission_01.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_01.m_IsShow = true;
 
-            Btn_Mission_02 = new SpriteButton(60, 120,
+            Btn_Mission_02 = new SpriteButton(SystemData.MissionMenu_02_X, SystemData.MissionMenu_02_Y,
                     SystemData.MissionButton_02,
                 SystemData.MissionButton_02Ctrl,
                 SystemData.MissionButton_02Ctrl
@@ -60,7 +60,7 @@ namespace Alderon
             Btn_Mission_02.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_02.m_IsShow = true;
 
-            Btn_Mission_03 = new SpriteButton(60, 160,
+            Btn_Mission_03 = new SpriteButton(SystemData.MissionMenu_03_X, SystemData.MissionMenu_03_Y,
                     SystemData.MissionButton_03,
                 SystemData.MissionButton_03Ctrl,
                 SystemData.MissionButton_03Ctrl
@@ -68,7 +68,7 @@ namespace Alderon
             Btn_Mission_03.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_03.m_IsShow = true;
 
-            Btn_Mission_04 = new SpriteButton(60, 200,
+            Btn_Mission_04 = new SpriteButton(SystemData.MissionMenu_04_X, SystemData.MissionMenu_04_Y,
                     SystemData.MissionButton_04,
                 SystemData.MissionButton_04Ctrl,
                 SystemData.MissionButton_04Ctrl
@@ -76,7 +76,7 @@ namespace Alderon
             Btn_Mission_04.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_04.m_IsShow = true;
 
-            Btn_Mission_05 = new SpriteButton(60, 240,
+            Btn_Mission_05 = new SpriteButton(SystemData.MissionMenu_05_X, SystemData.MissionMenu_05_Y,
                     SystemData.MissionButton_05,
                 SystemData.MissionButton_05Ctrl,
                 SystemData.MissionButton_05Ctrl
@@ -84,7 +84,7 @@ namespace Alderon
             Btn_Mission_05.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_05.m_IsShow = true;
 
-            Btn_Mission_06 = new SpriteButton(60, 280,
+            Btn_Mission_06 = new SpriteButton(SystemData.MissionMenu_06_X, SystemData.MissionMenu_06_Y,
                     SystemData.MissionButton_06,
                 SystemData.MissionButton_06Ctrl,
                 SystemData.MissionButton_06Ctrl
@@ -92,7 +92,7 @@ namespace Alderon
             Btn_Mission_06.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_06.m_IsShow = true;
 
-            Btn_Mission_07 = new SpriteButton(60, 320,
+            Btn_Mission_07 = new SpriteButton(SystemData.MissionMenu_07_X, SystemData.MissionMenu_07_Y,
                     SystemData.MissionButton_07,
                 SystemData.MissionButton_07Ctrl,
                 SystemData.MissionButton_07Ctrl
@@ -100,7 +100,7 @@ namespace Alderon
             Btn_Mission_07.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_07.m_IsShow = true;
 
-            Btn_Mission_08 = new SpriteButton(60, 360,
+            Btn_Mission_08 = new SpriteButton(SystemData.MissionMenu_08_X, SystemData.MissionMenu_08_Y,
                     SystemData.MissionButton_08,
                 SystemData.MissionButton_08Ctrl,
                 SystemData.MissionButton_08Ctrl
@@ -108,7 +108,7 @@ namespace Alderon
             Btn_Mission_08.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_08.m_IsShow = true;
 
-            Btn_Mission_09 = new SpriteButton(60, 400,
+            Btn_Mission_09 = new SpriteButton(SystemData.MissionMenu_09_X, SystemData.MissionMenu_09_Y,
                     SystemData.MissionButton_09,
                 SystemData.MissionButton_09Ctrl,
                 SystemData.MissionButton_09Ctrl
@@ -116,7 +116,7 @@ namespace Alderon
             Btn_Mission_09.NextState = SystemData.GAME_STATE.INTERMISSION;
             Btn_Mission_09.m_IsShow = true;
 
-            Btn_Exit = new SpriteButton(60, 480,
+            Btn_Exit = new SpriteButton(SystemData.MissionMenu_Exit_X, SystemData.MissionMenu_Exit_Y,
                     SystemData.MissionButton_Exit,
                 SystemData.MissionButton_ExitCtrl,
                 SystemData.MissionButton_ExitCtrl

@@ -30,14 +30,14 @@ namespace Alderon
         // 描画可能領域であるかを返す
         public static bool isDrawableArea( float x , float y , float z )
         {
-            if( x > 120000.0f || x < -120000.0f || y > 120000.0f || y < -120000.0f || z > 120000.0f || z < -120000.0f ) return false ;
+            if( x > SystemData.GameArea_X_Max || x < SystemData.GameArea_X_Min || y > SystemData.GameArea_Y_Max || y < SystemData.GameArea_Y_Min || z > SystemData.GameArea_Z_Max || z < SystemData.GameArea_Z_Min ) return false ;
             return true ;
         }
 
         // マップの移動可能領域であるかを返す
         public static bool isMovableArea( float x , float y , float z )
         {
-            if( x > 100000.0f || x < -100000.0f || y > 100000.0f || y < -100000.0f || z > 100000.0f || z < -100000.0f ) return false ;
+            if( x > SystemData.MoveArea_X_Max || x < SystemData.MoveArea_X_Min || y > SystemData.MoveArea_Y_Max || y < SystemData.MoveArea_Y_Min || z > SystemData.MoveArea_Z_Max || z < SystemData.MoveArea_Z_Min ) return false ;
             return true ;
         }
 
