@@ -316,7 +316,7 @@ namespace Alderon
 			case SystemData.Chara_ID.GREEN_A_STAR_1:
 				this.Weapon.Add(new Gun(SystemData.cLib.Vulcan_30.Duplicate(),"30mmバルカン砲",50,80,60,SystemData.Chara_ID.GREEN_A_STAR_1));
 				Weapon[0].AddMuzzle(new Point(0,0,0),new Point(0,0,0));
-				this.Weapon.Add(new Gun(SystemData.cLib.S_Missile.Duplicate(),"小型ミサイル",H_MoveDelay,4,120,SystemData.Chara_ID.GREEN_A_STAR_1));
+				this.Weapon.Add(new Gun(SystemData.cLib.S_Missile.Duplicate(),"小型ミサイル",10,4,120,SystemData.Chara_ID.GREEN_A_STAR_1));
 				Weapon[1].AddMuzzle(new Point(-350,0,0),new Point(0,0,0));
 				Weapon[1].AddMuzzle(new Point(-150,0,0),new Point(0,0,0));
 				Weapon[1].AddMuzzle(new Point(150,0,0),new Point(0,0,0));
@@ -335,7 +335,7 @@ namespace Alderon
 				Weapon[1].AddMuzzle(new Point(-100,0,0),new Point(0,0,0));
 				Weapon[1].AddMuzzle(new Point(-200,0,0),new Point(0,0,0));
 
-				this.Weapon.Add(new Gun(SystemData.cLib.L_Missile.Duplicate(),"大型ミサイル",H_MoveDelay,1,150,SystemData.Chara_ID.DULLGEN_3));
+				this.Weapon.Add(new Gun(SystemData.cLib.L_Missile.Duplicate(),"大型ミサイル",10,1,150,SystemData.Chara_ID.DULLGEN_3));
 				Weapon[2].AddMuzzle(new Point(0,0,0),new Point(0,0,0));
 				break;
 			}
@@ -407,7 +407,7 @@ namespace Alderon
 						}
 						if(Input.IsCancel()){
 							CountData[1]++;
-							if(CountData[1] == H_MoveDelay){
+							if(CountData[1] == 10){
 								Temp_Bullet[1] = Weapon[1].Fire();
 								if(Temp_Bullet[1] != null){
 									AddBullet(Temp_Bullet[1]);
@@ -521,7 +521,7 @@ namespace Alderon
 						}
 						if(Input.IsCancel()){
 							CountData[1]++;
-							if(CountData[1] == H_MoveDelay){
+							if(CountData[1] == 10){
 								Temp_Bullet[0] = Weapon[1].Fire();
 								if(Temp_Bullet[0] != null){
 									AddBullet(Temp_Bullet[0]);
@@ -845,7 +845,7 @@ namespace Alderon
 							moveangle(ref Angle_X,Angle.x,0.5f);
 							moveangle(ref Angle_Y,Angle.y,0.5f);
 							moveangle(ref Angle_Z,Angle.z,0.5f);
-							if (CountData[0] % H_MoveDelay == 0) {
+							if (CountData[0] % 10 == 0) {
 								CharacterData c = SystemData.cLib.Vulcan_30.Duplicate();
 								c.SetPosition(Pos_X, Pos_Y, Pos_Z);
 								c.SetRotateAngle(Angle_X, Angle_Y, Angle_Z);
@@ -886,7 +886,7 @@ namespace Alderon
 									AddBullet(c);
 								}
 							}
-							if (CountData[0] % H_MoveDelay == 0) {
+							if (CountData[0] % 10 == 0) {
 								CharacterData c = SystemData.cLib.Vulcan_30.Duplicate();
 								c.SetPosition(Pos_X, Pos_Y, Pos_Z);
 								c.SetRotateAngle(Angle_X, Angle_Y, Angle_Z);
