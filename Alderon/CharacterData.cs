@@ -303,9 +303,6 @@ namespace Alderon
 			Angle_X = x;
 			Angle_Y = y;
 			Angle_Z = z;
-			float X = (float)(Angle_X * System.Math.PI / 180);
-			float Y = (float)(Angle_Y * System.Math.PI / 180);
-			float Z = (float)(Angle_Z * System.Math.PI / 180);
 			DX.MV1SetRotationXYZ(CharaModel,(float)(x * System.Math.PI / 180),(float)(y * System.Math.PI / 180),(float)(z * System.Math.PI / 180));
 		}
 		public void SetRotateAngle(Point p){
