@@ -5,16 +5,14 @@ namespace Alderon
 	{
 		public const int Mission_X = 170;
 		public const int Mission_Y = 15;
-		public const SystemData.
-			GAME_STATE TaskNumber = SystemData.GAME_STATE.GAME;
+		public const SystemData.GAME_STATE TaskNumber = SystemData.GAME_STATE.GAME;
 
 		public int Timer = 0;
 		public int ControlCount = 0;
 		public bool IsTimer = true;
 		public bool GoNext = false;
 		public bool StartBGM = false;
-		public SystemData.
-			   GAME_STATE Next_Task = SystemData.GAME_STATE.RESULT;
+		public SystemData.GAME_STATE Next_Task = SystemData.GAME_STATE.RESULT;
 
 		public bool CtrlFlag = false;
 		public GameMain g = null;
