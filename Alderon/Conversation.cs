@@ -33,8 +33,8 @@ namespace Alderon
         private bool change_r = false;
         private bool change_l = false;
 
-        private int Frame_high = 5;
-        private int Frame_weight = 5;
+        private int Frame_height = 5;
+        private int Frame_width = 5;
 
         private int voice;
 
@@ -70,8 +70,8 @@ namespace Alderon
             graphmoved_r = false;
             graphmoved_l = false;
 
-            Frame_high = 5;
-            Frame_weight = 5;
+            Frame_height = 5;
+            Frame_width = 5;
         }
 
         /// <summary>
@@ -307,15 +307,15 @@ namespace Alderon
 
             if (this.talking == true)
             {
-                if (Frame_weight < 600)
+                if (Frame_width < 600)
                 {
-                    Frame_weight += 15;
+                    Frame_width += 15;
                 }
                 else
                 {
-                    if (Frame_high < 120)
+                    if (Frame_height < 120)
                     {
-                        Frame_high += +8;
+                        Frame_height += 8;
                     }
                     else
                     {
@@ -325,26 +325,26 @@ namespace Alderon
             }
             else
             {
-                if (Frame_high > 5)
+                if (Frame_height > 5)
                 {
-                    Frame_high -= 8;
+                    Frame_height -= 8;
                 }
                 else
                 {
-                    if (Frame_weight > 0)
+                    if (Frame_width > 0)
                     {
-                        Frame_weight -= 15;
+                        Frame_width -= 15;
                     }
                     else
                     {
                         SettedFrame = false;
-                        Frame_weight = 0;
+                        Frame_width = 0;
                     }
                 }
             }
 
-            DX.DrawExtendGraph(400 - Frame_weight / 2, 500 - Frame_high / 2,
-                400 + Frame_weight / 2, 500 + Frame_high / 2, SystemData.Talk_Frame, 1);
+            DX.DrawExtendGraph(400 - Frame_width / 2, 500 - Frame_height / 2,
+                400 + Frame_width / 2, 500 + Frame_height / 2, SystemData.Talk_Frame, 1);
 
             if (SettedFrame)
             {
