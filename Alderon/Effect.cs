@@ -22,7 +22,7 @@ namespace Alderon
         //出現まで
         int Delaytime = 0;
         //経過時間
-        int flame = 0;
+        int frame = 0;
         //その他の必要なもの
         float[] OtherData = new float[10];
 
@@ -76,7 +76,7 @@ namespace Alderon
                             useEffect = false;
                         }
 
-                        if (flame % 3 == 2)
+                        if (frame % 3 == 2)
                             OtherData[0] += 1;
                         break;
                     //2番電気の輪
@@ -103,7 +103,7 @@ namespace Alderon
                             useEffect = false;
                         }
 
-                        if (flame % 3 == 2)
+                        if (frame % 3 == 2)
                             OtherData[0] += 1;
                         break;
                     //4番爆発エフェクト
@@ -117,11 +117,11 @@ namespace Alderon
                             useEffect = false;
                         }
 
-                        if (flame % 2 == 1)
+                        if (frame % 2 == 1)
                             OtherData[0] += 1;
                         break;
                 }
-                flame++;
+                frame++;
             }
             else
             {
