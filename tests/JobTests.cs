@@ -10,14 +10,14 @@ using State = Alderon.SystemData.GAME_STATE;
 
 namespace Alderon.Tests
 {
-    // One test a job of ../shared/JOBS.md, through Program.Main as a player starts the game.
+    // One test a job, through Program.Main as a player starts the game.
     public class JobTests
     {
         const string Wait = "84\n";           // a scene's fade-in
         const string Decide = "1 KEY_INPUT_Z\n";
 
         [Fact]
-        public void G1_StartAppliesTheSavedKeysThenShowsLogoAndTitle()
+        public void StartAppliesTheSavedKeysThenShowsLogoAndTitle()
         {
             ConfigData config = new ConfigData { DECIDE_KEY = 28, SLOW_KEY_1 = 31, KEY_UP = 17 };
             Game.Play(State.NULL, "260", config);
@@ -29,7 +29,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G2_TitleUpWrapsToExitAndDecideEndsTheGame()
+        public void TitleUpWrapsToExitAndDecideEndsTheGame()
         {
             string output = Game.Play(State.TITLE, Wait + "1 KEY_INPUT_UP\n1\n" + Decide + "100\n");
 
@@ -38,7 +38,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G3_MissionMenuSetsTheMissionAndCancelGoesBackToTheTitle()
+        public void MissionMenuSetsTheMissionAndCancelGoesBackToTheTitle()
         {
             Game.Play(State.MISSONMENU, Wait + "1 KEY_INPUT_DOWN\n1\n" + Decide + "90\n");
             Assert.Equal(State.INTERMISSION, SystemData.GameState);
@@ -50,14 +50,14 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G4_IntermissionDecideLeadsToTheTalk()
+        public void IntermissionDecideLeadsToTheTalk()
         {
             Game.Play(State.INTERMISSION, Wait + Decide + "90\n");
             Assert.Equal(State.TALK, SystemData.GameState);
         }
 
         [Fact]
-        public void G5_TalkPlaysTheScriptLineByLineThenTheBattle()
+        public void TalkPlaysTheScriptLineByLineThenTheBattle()
         {
             SystemData.Mission_Num = 0;
             string output = Game.Play(State.TALK,
@@ -73,7 +73,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G6_BattleIsWonWhenHitsDownAllEnemiesAndLostWhenThePlayerIsDown()
+        public void BattleIsWonWhenHitsDownAllEnemiesAndLostWhenThePlayerIsDown()
         {
             Game.Play(State.NULL, "");
             SystemData.Mission_Num = 0;
@@ -127,7 +127,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G7_ResultDecideGoesBackToTheTitle()
+        public void ResultDecideGoesBackToTheTitle()
         {
             SystemData.IsWin = true;
             string output = Game.Play(State.RESULT, Wait + Decide + "90\n");
@@ -136,7 +136,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G8_CreditsFromTheTitleAndDecideBack()
+        public void CreditsFromTheTitleAndDecideBack()
         {
             string output = Game.Play(State.TITLE, Wait + "1 KEY_INPUT_DOWN\n1\n" + Decide + "170\n" + Decide + "90\n");
             Assert.Contains("Next Scene : CREDIT", output);
@@ -144,7 +144,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void G9_EscapeEndsTheGameLoop()
+        public void EscapeEndsTheGameLoop()
         {
             Game.Play(State.TITLE, "10\n1 KEY_INPUT_ESCAPE\n50\n");
             Assert.Equal("50", Console.In.ReadLine());
@@ -152,7 +152,7 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void V1_KeyBoxTakesTheKeyAndSaveGivesItToTheGame()
+        public void KeyBoxTakesTheKeyAndSaveGivesItToTheGame()
         {
             Game.Play(State.NULL, "");
             using (ConfigForm form = new ConfigForm())
