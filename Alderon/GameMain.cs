@@ -351,7 +351,7 @@ namespace Alderon
                             //敵のポジション
                             //プレイヤーの当たり判定
 
-                            if (SystemFunction.Collision(enemy.Position, enemy.Collision_R, EbulletEach.Position, EbulletEach.Collision_R) == false && enemy.CharaState != CharacterData.CHARA_STATE.DIED)
+                            if (SystemFunction.Collision(enemy.Position, enemy.Collision_R, EbulletEach.Position, EbulletEach.Collision_R) == false && enemy.CharaState != CharacterData.CHARA_STATE.DIED && EbulletEach.CharaState != CharacterData.CHARA_STATE.DIED)
                             {
                                 Console.WriteLine("判定D: "+enemy.Position.x+" "+enemy.Position.y+" "+enemy.Position.z+" "+EbulletEach.Position.x+" "+EbulletEach.Position.y+" "+EbulletEach.Position.z+" ");
                                 enemy.HP -= EbulletEach.Attack_Point;

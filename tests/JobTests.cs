@@ -92,6 +92,17 @@ namespace Alderon.Tests
             Assert.False(win.Update());
             Assert.True(SystemData.IsWin);
 
+            // a bullet spent on one enemy hits no other
+            GameMain pair = new GameMain(0);
+            CharacterData first = pair.Enemy_Controller.Enemys[0], second = pair.Enemy_Controller.Enemys[1];
+            first.HP = second.HP = 10;
+            second.SetPosition(first.Pos_X, first.Pos_Y, first.Pos_Z);
+            CharacterData spent = SystemData.cLib.Vulcan_30.Duplicate();
+            spent.SetPosition(first.Pos_X, first.Pos_Y, first.Pos_Z);
+            pair.Player_Controller.Players[0].AddBullet(spent);
+            pair.Update();
+            Assert.Equal(-10, first.HP + second.HP);
+
             GameMain lose = new GameMain(0);
             player = lose.Player_Controller.Players[0];
             player.HP = 20;
