@@ -113,7 +113,7 @@ namespace Alderon
         }
         public static bool IsExit()
         {
-            if (DX.CheckHitKey(1) == 1) //エスケープキー
+            if (DX.CheckHitKey(InputConfigData.EXIT_KEY) == 1)
             {
                 return true;
 

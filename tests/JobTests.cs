@@ -155,11 +155,14 @@ namespace Alderon.Tests
         }
 
         [Fact]
-        public void EscapeEndsTheGameLoop()
+        public void TheExitKeyEndsTheGameLoop()
         {
             Game.Play(State.TITLE, "10\n1 KEY_INPUT_ESCAPE\n50\n");
             Assert.Equal("50", Console.In.ReadLine());
             Assert.Equal(State.TITLE, SystemData.GameState);
+
+            Game.Play(State.TITLE, "10\n1 KEY_INPUT_ESCAPE\n1 KEY_INPUT_Q\n50\n", new ConfigData { EXIT_KEY = 16 });
+            Assert.Equal("50", Console.In.ReadLine());
         }
 
         [Fact]
