@@ -923,6 +923,7 @@ namespace Alderon
 						Pos_Z -= movepoint.z;
 						break;
 					case SystemData.Chara_ID.S_MISSILE:
+						CountData[0]++;
 						MaxSpeed_B = 1;
 						Accelerator_B = 0.05f / 3;
 						Move_Bias += Acceleration_B;
@@ -939,6 +940,7 @@ namespace Alderon
 						}
 						break;
 					case SystemData.Chara_ID.L_MISSILE:
+						CountData[0]++;
 						MaxSpeed_B = 1;
 						Accelerator_B = 0.05f / 5;
 						Move_Bias += Acceleration_B;

@@ -135,6 +135,7 @@ namespace Alderon.Tests
             CharacterData tantaros = far.Enemy_Controller.Enemys[0];
             for (int i = 0; i < 3; i++) far.Update();
             Assert.Equal(2, tantaros.Bullet.Count);
+            Assert.Equal(2, tantaros.Bullet[0].Effects.Count); // a missile's trail every third frame
         }
 
         [Fact]
