@@ -275,7 +275,8 @@ namespace Alderon
 			}
 			public CharacterData Fire(){
 				if(Bullet_Ret > 0){
-					return Fire(GetMuzzlePoint(),GetMuzzleRotate());
+					Point r = GetMuzzleRotate();
+					return Fire(GetMuzzlePoint(),r);
 				}else{
 					return null;
 				}

@@ -16,12 +16,14 @@ namespace Alderon.Tests
         {
             CharacterData.Gun gun = new CharacterData.Gun(new CharacterData(), "test", 1, 2, 3, SystemData.Chara_ID.NULL);
             gun.AddMuzzle(new Point(10, 0, 0), new Point(0, 0, 0));
+            gun.AddMuzzle(new Point(-10, 0, 0), new Point(0, 90, 0));
             gun.Now_Position = new Point(0, 0, 100);
 
             CharacterData shot = gun.Fire();
             Assert.Equal(10, shot.Pos_X);
             Assert.Equal(100, shot.Pos_Z);
-            Assert.NotNull(gun.Fire());
+            Assert.Equal(0, shot.Angle_Y);
+            Assert.Equal(90, gun.Fire().Angle_Y); // each muzzle fires along its own rotation
             Assert.True(gun.Reloading);
             Assert.Null(gun.Fire());
 
