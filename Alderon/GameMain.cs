@@ -210,6 +210,7 @@ namespace Alderon
         {
             CharacterData ADD = Base.Duplicate();
             ADD.SetPosition(x, y, z);
+            ADD.SetRotateAngle(ax, ay, az);
             this.Player_Controller.AddCharacter(ADD);
             Console.WriteLine("Player : "+ x.ToString()+y.ToString()+z.ToString());
         }
@@ -218,6 +219,7 @@ namespace Alderon
         {
             CharacterData ADD = Base.Duplicate();
             ADD.SetPosition(x, y, z);
+            ADD.SetRotateAngle(ax, ay, az);
             this.Enemy_Controller.AddCharacter(ADD);
             Console.WriteLine("Enemy : " + x.ToString() + y.ToString() + z.ToString());
         }

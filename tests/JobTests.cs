@@ -136,6 +136,12 @@ namespace Alderon.Tests
             for (int i = 0; i < 3; i++) far.Update();
             Assert.Equal(2, tantaros.Bullet.Count);
             Assert.Equal(2, tantaros.Bullet[0].Effects.Count); // a missile's trail every third frame
+
+            // units placed with an angle face it
+            far.Add_Player(SystemData.cLib.Dullgen_3, 0, 0, 0, 10, 0, 0);
+            far.Add_Enemy(SystemData.cLib.Gazel, 0, 0, 0, 0, 90, 0);
+            Assert.Equal(10, far.Player_Controller.Players[1].Angle_X);
+            Assert.Equal(90, far.Enemy_Controller.Enemys[far.Enemy_Controller.Enemys.Count - 1].Angle_Y);
         }
 
         [Fact]
