@@ -441,7 +441,7 @@ namespace Alderon
 							Pos_Z -= movepoint.z * 0.2f * SystemData.config.BoostBias;
 						}
 						CountData[31]++;
-						if (CountData[31] % 3 == 0) SetEffect(Weapon[0].Now_Position.x,Weapon[0].Now_Position.y,Weapon[0].Now_Position.z,Weapon[0].Now_Rotate.x,Weapon[0].Now_Rotate.x,Weapon[0].Now_Rotate.x,3,0);
+						if (CountData[31] % 3 == 0) SetEffect(Weapon[0].Now_Position.x,Weapon[0].Now_Position.y,Weapon[0].Now_Position.z,Weapon[0].Now_Rotate.x,Weapon[0].Now_Rotate.y,Weapon[0].Now_Rotate.z,3,0);
 						
 						SystemData.Open_AngleX = Angle_X;
 						SystemData.Open_AngleY = Angle_Y;
