@@ -90,6 +90,7 @@ namespace Alderon
                         if (OtherData[1] > 3000)
                         {
                             useEffect = false;
+                            DX.MV1DeleteModel((int)OtherData[0]);
                         }
                         break;
                     //3番エフェクト
