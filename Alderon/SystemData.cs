@@ -683,7 +683,6 @@ namespace Alderon
             Ship_Darsgenian = DX.MV1LoadModel(modelDir + Ship_Darsgenian_Path); //敵戦艦ダースゲニヤン
             Ship_Tantaros = DX.MV1LoadModel(modelDir + Ship_Tantaros_Path); //敵戦艦タンタロス
             Ship_Xever = DX.MV1LoadModel(modelDir + Ship_Xever_Path); //敵戦艦セーヴァ
-            Ship_Darsgenian = DX.MV1LoadModel(modelDir + Ship_Darsgenian_Path); //敵戦艦ダースゲニヤン
             Ship_RoaDogole = DX.MV1LoadModel(modelDir + Ship_RoaDogole_Path); //敵戦艦ローアドーゴル
             Base_Bonstall = DX.MV1LoadModel(modelDir + Base_Bonstall_Path); //敵拠点ボンスタル
             MA_Hulk_Arvan = DX.MV1LoadModel(modelDir + MA_Hulk_Arvan_Path); //敵MAハルク=アヴァン
