@@ -482,6 +482,7 @@ namespace Alderon
         public static bool Finalize()
         {
             DeleteGraphicsHandle();
+            DeleteModelsHandle();
 
             return true;
         }
@@ -738,6 +739,9 @@ namespace Alderon
             DX.DeleteGraph(Mission_04_String);
             DX.DeleteGraph(Mission_05_String);
             DX.DeleteGraph(Mission_06_String);
+            DX.DeleteGraph(Mission_07_String);
+            DX.DeleteGraph(Mission_08_String);
+            DX.DeleteGraph(Mission_09_String);
             //ミッションメニューボタン
             DX.DeleteGraph(MissionButton_01);
             DX.DeleteGraph(MissionButton_01Ctrl);
@@ -745,10 +749,29 @@ namespace Alderon
             DX.DeleteGraph(MissionButton_02Ctrl);
             DX.DeleteGraph(MissionButton_03);
             DX.DeleteGraph(MissionButton_03Ctrl);
+            DX.DeleteGraph(MissionButton_04);
+            DX.DeleteGraph(MissionButton_04Ctrl);
+            DX.DeleteGraph(MissionButton_05);
+            DX.DeleteGraph(MissionButton_05Ctrl);
+            DX.DeleteGraph(MissionButton_06);
+            DX.DeleteGraph(MissionButton_06Ctrl);
+            DX.DeleteGraph(MissionButton_07);
+            DX.DeleteGraph(MissionButton_07Ctrl);
+            DX.DeleteGraph(MissionButton_08);
+            DX.DeleteGraph(MissionButton_08Ctrl);
+            DX.DeleteGraph(MissionButton_09);
+            DX.DeleteGraph(MissionButton_09Ctrl);
             DX.DeleteGraph(MissionButton_Exit);
             DX.DeleteGraph(MissionButton_ExitCtrl);
             DX.DeleteGraph(Mission_01_Panel);
             DX.DeleteGraph(Mission_02_Panel);
+            DX.DeleteGraph(Mission_03_Panel);
+            DX.DeleteGraph(Mission_04_Panel);
+            DX.DeleteGraph(Mission_05_Panel);
+            DX.DeleteGraph(Mission_06_Panel);
+            DX.DeleteGraph(Mission_07_Panel);
+            DX.DeleteGraph(Mission_08_Panel);
+            DX.DeleteGraph(Mission_09_Panel);
             //タイトルボタン
             DX.DeleteGraph(TitleButton_Mission);
             DX.DeleteGraph(TitleButton_MissionCtrl);
@@ -762,6 +785,13 @@ namespace Alderon
             //ムービー
             DX.DeleteGraph(Movie_Mission_01);
             DX.DeleteGraph(Movie_Mission_02);
+            DX.DeleteGraph(Movie_Mission_03);
+            DX.DeleteGraph(Movie_Mission_04);
+            DX.DeleteGraph(Movie_Mission_05);
+            DX.DeleteGraph(Movie_Mission_06);
+            DX.DeleteGraph(Movie_Mission_07);
+            DX.DeleteGraph(Movie_Mission_08);
+            DX.DeleteGraph(Movie_Mission_09);
             //エフェクト
             for (int i = 0; i < 16; i++)
             {
@@ -775,6 +805,7 @@ namespace Alderon
             {
                 DX.DeleteGraph(Effect_smoke[i]);
             }
+            DX.MV1DeleteModel(Effect_parn2);
             //会話
             DX.DeleteGraph(Talk_Frame);
             DX.DeleteGraph(Talk_Location);
@@ -786,6 +817,43 @@ namespace Alderon
             {
                 DX.DeleteGraph(p);
             }
+            foreach (int p in Talk_Voice)
+            {
+                DX.DeleteSoundMem(p);
+            }
+            //BGM
+            DX.DeleteSoundMem(TitleBGM);
+            DX.DeleteSoundMem(SelectBGM);
+            DX.DeleteSoundMem(BattleBGM);
+        }
+
+        public static void DeleteModelsHandle()
+        {
+            DX.MV1DeleteModel(Dullgen_1);
+            DX.MV1DeleteModel(Dullgen_2);
+            DX.MV1DeleteModel(Dullgen_3);
+            DX.MV1DeleteModel(Green_a_Star_1);
+            DX.MV1DeleteModel(Ship_Artemis);
+            DX.MV1DeleteModel(Ship_Plasiveda);
+            DX.MV1DeleteModel(Fighter_Quadro);
+            DX.MV1DeleteModel(Fighter_ASC);
+            DX.MV1DeleteModel(Ship_Gazel);
+            DX.MV1DeleteModel(Ship_Davalos);
+            DX.MV1DeleteModel(Ship_Duspinif);
+            DX.MV1DeleteModel(Ship_Gandarl);
+            DX.MV1DeleteModel(Ship_Mckinley);
+            DX.MV1DeleteModel(Ship_Darsgenian);
+            DX.MV1DeleteModel(Ship_Tantaros);
+            DX.MV1DeleteModel(Ship_Xever);
+            DX.MV1DeleteModel(Ship_RoaDogole);
+            DX.MV1DeleteModel(Base_Bonstall);
+            DX.MV1DeleteModel(MA_Hulk_Arvan);
+            DX.MV1DeleteModel(MA_Bornion);
+            DX.MV1DeleteModel(L_Missile);
+            DX.MV1DeleteModel(S_Missile);
+            DX.MV1DeleteModel(Y_Vulcan);
+            DX.MV1DeleteModel(Y60_Vulcan);
+            DX.MV1DeleteModel(Y75_Vulcan);
         }
     }
 }

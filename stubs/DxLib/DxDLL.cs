@@ -130,6 +130,7 @@ namespace DxLibDLL
         public static int LoadBGM(string file) { return NewHandle(file); }
         public static int PlaySoundMem(int handle, int playType) { playing.Add(handle); return 0; }
         public static int StopSoundMem(int handle) { playing.Remove(handle); return 0; }
+        public static int DeleteSoundMem(int handle) { playing.Remove(handle); return 0; }
         public static int CheckSoundMem(int handle) { return playing.Contains(handle) ? 1 : 0; }
         public static int ChangeVolumeSoundMem(int volume, int handle) { return 0; }
 
