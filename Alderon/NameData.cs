@@ -40,8 +40,8 @@ namespace Alderon
         public const string Jallom_Nick = "ジャロム";
         public const string Andlew = "アンドリュー・アドニス";
         public const string Andlew_Nick = "アンドリュー";
-        public const string Nicolle = "ニコル";
-        public const string Nicolle_Nick = "ニコル・ソマーフィッド";
+        public const string Nicolle = "ニコル・ソマーフィッド";
+        public const string Nicolle_Nick = "ニコル";
         public const string Nicolle_SW = "なつかぜにこる";
         public const string Makkinion = "マキニオン・ダロス";
         public const string Makkinion_Nick = "マキニオン";
